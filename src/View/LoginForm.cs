@@ -7,7 +7,7 @@ using Shadowsocks.Model;
 using Shadowsocks.Util;
 namespace Shadowsocks.View {
     public partial class LoginForm:Form {
-        private const String LoginUrl = "http://203.0.113.25:8080/vpn/v1/user/login?name=##name##&password=##pwd##";
+        private static readonly String LoginUrl = Environment.GetEnvironmentVariable("LOGIN_URL") ?? "http://203.0.113.25:8080/vpn/v1/user/login?name=##name##&password=##pwd##";
         public LoginForm() {
             this.InitializeComponent(); 
         }
@@ -48,6 +48,7 @@ namespace Shadowsocks.View {
                 } catch(Exception er) {
                     this.LabelMsg.Text = "登陆错误！"; 
                     this.LoginButton.Text=I18N.GetString("LoginButton");
+                    this.LoginButton.Enabled=true;
                 }
             } else {
                 this.LabelMsg.Text = "请输入用户名或密码！";
