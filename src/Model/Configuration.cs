@@ -42,8 +42,8 @@ namespace Shadowsocks.Model {
             File.WriteAllText(CONFIG_FILE, text);
         }
         private static ICryptoTransform Crypt(bool encrypt) {
-            using(var key = new Rfc2898DeriveBytes(password, Encoding.UTF8.GetBytes(CONFIG_FILE), 1000))
-            using(Aes aes = Aes.Create()) {
+            using(var key = new Rfc2898DeriveBytes(password, Encoding.UTF8.GetBytes(CONFIG_FILE), 1000)) {
+                Aes aes = Aes.Create();
                 aes.Key = key.GetBytes(32);
                 aes.IV = key.GetBytes(16);
                 return encrypt ? aes.CreateEncryptor() : aes.CreateDecryptor();
