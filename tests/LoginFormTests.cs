@@ -76,8 +76,9 @@ public class LoginFormTests : InFreshFolder, IClassFixture<LoginServer> {
     [Fact]
     public void GoodLoginSavesConfigurationRemembersUserAndStartsClient() {
         Login("alice", "alice-pass", true);
-        Assert.Equal("tokyo.vpn.example", Configuration.Load().configs[0].server);
-        Assert.Equal("hk.vpn.example", Configuration.Load().configs[1].server);
+        Configuration config = Configuration.Load();
+        Assert.Equal("tokyo.vpn.example", config.configs[0].server);
+        Assert.Equal("hk.vpn.example", config.configs[1].server);
         Assert.Equal("alice&alice-pass", File.ReadAllText("config.txt"));
         Assert.NotNull(Program._controller);
         Assert.False(form.Visible);
