@@ -79,7 +79,7 @@ public class LoginFormTests : InFreshFolder, IClassFixture<LoginServer> {
         Configuration config = Configuration.Load();
         Assert.Equal("tokyo.vpn.example", config.configs[0].server);
         Assert.Equal("hk.vpn.example", config.configs[1].server);
-        Assert.Equal("alice&alice-pass", File.ReadAllText("config.txt"));
+        Assert.DoesNotContain("alice-pass", File.ReadAllText("config.txt"));
         Assert.NotNull(Program._controller);
         Assert.False(form.Visible);
     }
@@ -97,9 +97,11 @@ public class LoginFormTests : InFreshFolder, IClassFixture<LoginServer> {
 
     [Fact]
     public void RememberedUserFillsTheFields() {
-        File.WriteAllText("config.txt", "bob&bob-pass");
-        form.Show();
-        Assert.Equal("bob", form.Controls["LoginNameText"].Text);
-        Assert.Equal("bob-pass", form.Controls["LoginPwdText"].Text);
+        Login("bob", "bob-pass", true);
+        using(var next = new LoginForm()) {
+            next.Show();
+            Assert.Equal("bob", next.Controls["LoginNameText"].Text);
+            Assert.Equal("bob-pass", next.Controls["LoginPwdText"].Text);
+        }
     }
 }

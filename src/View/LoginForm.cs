@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using Shadowsocks.Controller;
 using Shadowsocks.Model;
@@ -14,9 +15,9 @@ namespace Shadowsocks.View {
         void LoginForm_Load(object sender,EventArgs e) {
             string fileContent = "";
             try {
-                fileContent = System.IO.File.ReadAllText("config.txt");
+                fileContent = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(System.IO.File.ReadAllBytes("config.txt"),null,DataProtectionScope.CurrentUser));
                 string LoginName = fileContent.Split('&')[0];
-                string LoginPwd = fileContent.Split('&')[1];
+                string LoginPwd = fileContent.Split(new char[]{'&'},2)[1];
                 this.LoginNameText.Text = LoginName;
                 this.LoginPwdText.Text = LoginPwd;
             } catch(Exception ex) {
@@ -68,7 +69,7 @@ namespace Shadowsocks.View {
                     if(RememberPwd.Checked) {  
                         FileStream objfile=new FileStream("config.txt", FileMode.Create);
                         //写字节
-                        Byte[] buffer=System.Text.Encoding.Default.GetBytes(LoginNameText.Text+"&"+LoginPwdText.Text);
+                        Byte[] buffer=ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(LoginNameText.Text+"&"+LoginPwdText.Text),null,DataProtectionScope.CurrentUser);
                         objfile.Write(buffer,0,buffer.Length);
                         objfile.Flush();
                         objfile.Close();
@@ -82,6 +83,8 @@ namespace Shadowsocks.View {
                     Configuration configuration = Configuration.Load(response);
                     Configuration.Save(configuration);
                     Logging.Info("========>" + "下载配置文件成功"); 
+                    this.LoginButton.Text=I18N.GetString("LoginButton");
+                    this.LoginButton.Enabled=true;
                     int retryCount=0;
                     while(Configuration.Load()==null) {
                         Logging.Info("Configuration.Load()====>>" );
@@ -99,12 +102,11 @@ namespace Shadowsocks.View {
                     Model.HostMap.Instance().LoadHostFile();
                     Program._viewController = new MenuViewController(Program._controller);
                     Program._controller.Start();
-                    this.LoginButton.Text=I18N.GetString("LoginButton");
-                    this.LoginButton.Enabled=true;
                     this.Hide();
                 }
             } catch(Exception eex) {
                 var error = e.Error;
+                this.LabelMsg.Text = "登陆错误！";
                 Logging.Info("登陆出错误"+eex.ToString());
                 this.LoginButton.Text=I18N.GetString("LoginButton");
                 this.LoginButton.Enabled=true;
