@@ -15,7 +15,7 @@ namespace Shadowsocks.View {
         void LoginForm_Load(object sender,EventArgs e) {
             string fileContent = "";
             try {
-                fileContent = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(System.IO.File.ReadAllBytes("config.txt"),null,DataProtectionScope.CurrentUser));
+                fileContent = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(File.ReadAllBytes("config.txt"),null,DataProtectionScope.CurrentUser));
                 string LoginName = fileContent.Split('&')[0];
                 string LoginPwd = fileContent.Split(new char[]{'&'},2)[1];
                 this.LoginNameText.Text = LoginName;
@@ -46,7 +46,7 @@ namespace Shadowsocks.View {
                     String url = LoginUrl.Replace("##name##",Uri.EscapeDataString(this.LoginNameText.Text)).Replace("##pwd##",Uri.EscapeDataString(this.LoginPwdText.Text));
                     url = url+"&rnd="+Utils.RandUInt32().ToString();
                     http.DownloadStringAsync(new Uri(url)); 
-                } catch(Exception er) {
+                } catch(Exception) {
                     this.LabelMsg.Text = "登陆错误！"; 
                     this.LoginButton.Text=I18N.GetString("LoginButton");
                     this.LoginButton.Enabled=true;
@@ -99,15 +99,14 @@ namespace Shadowsocks.View {
                         ++retryCount;
                     }
                     Program._controller=new ShadowsocksController();
-                    Model.HostMap.Instance().LoadHostFile();
+                    HostMap.Instance().LoadHostFile();
                     Program._viewController = new MenuViewController(Program._controller);
                     Program._controller.Start();
                     this.Hide();
                 }
-            } catch(Exception eex) {
-                var error = e.Error;
+            } catch(Exception ex) {
                 this.LabelMsg.Text = "登陆错误！";
-                Logging.Info("登陆出错误"+eex.ToString());
+                Logging.Info("登陆出错误"+ex.ToString());
                 this.LoginButton.Text=I18N.GetString("LoginButton");
                 this.LoginButton.Enabled=true;
             }
