@@ -16,10 +16,10 @@ namespace Shadowsocks.View {
             string fileContent = "";
             try {
                 fileContent = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(File.ReadAllBytes("config.txt"),null,DataProtectionScope.CurrentUser));
-                string LoginName = fileContent.Split('&')[0];
-                string LoginPwd = fileContent.Split(new char[]{'&'},2)[1];
-                this.LoginNameText.Text = LoginName;
-                this.LoginPwdText.Text = LoginPwd;
+                string loginName = fileContent.Split('&')[0];
+                string loginPwd = fileContent.Split(new char[]{'&'},2)[1];
+                this.LoginNameText.Text = loginName;
+                this.LoginPwdText.Text = loginPwd;
             } catch(Exception ex) {
                 Console.WriteLine(ex);
             }
